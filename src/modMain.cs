@@ -1,0 +1,32 @@
+using global::ConversionReview;
+using global::ConversionStorage.Domain;
+using global::ConversionStorage.Repository;
+using global::Microsoft.VisualBasic.CompilerServices;
+using global::System;
+using global::System.Collections.Generic;
+using global::System.Data;
+using global::System.Data.SqlClient;
+using global::System.Drawing;
+using global::System.Runtime.CompilerServices;
+using global::System.Windows.Forms;
+using global::FensaLor.My;
+
+namespace FensaLor
+{
+	internal sealed partial class modMain
+	{
+		/// <summary>
+		/// Imports one legacy marriage record's parties: bride, then groom, then witnesses. All
+		/// three read the same reader row, so it must stay on that record until the last call
+		/// returns. Log entries go into logsList in this same order.
+		/// </summary>
+		public static void ProcessMarriagePartiesFromMainData(object dataReader, SqlConnection sqlDestConnection, int iDocID, string docNumToLog, ConversionLog logTemplate, List<ConversionLog> logsList, int? licenseId, string dataMode)
+		{
+			// GetObjectValue copies a boxed value type so each call receives its own reference; a
+			// reference type is passed through as is.
+			processBridePartyOneData(RuntimeHelpers.GetObjectValue(dataReader), sqlDestConnection, iDocID, docNumToLog, logTemplate, logsList, licenseId, dataMode);
+			processGroomPartyTwoData(RuntimeHelpers.GetObjectValue(dataReader), sqlDestConnection, iDocID, docNumToLog, logTemplate, logsList, licenseId, dataMode);
+			processWitnessData(RuntimeHelpers.GetObjectValue(dataReader), sqlDestConnection, iDocID, docNumToLog, logTemplate, logsList, licenseId, dataMode);
+		}
+	}
+}
