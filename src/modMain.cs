@@ -1,6 +1,4 @@
-using global::ConversionReview;
 using global::ConversionStorage.Domain;
-using global::ConversionStorage.Repository;
 using global::Microsoft.VisualBasic.CompilerServices;
 using global::System;
 using global::System.Collections.Generic;
@@ -9,7 +7,6 @@ using global::System.Data.SqlClient;
 using global::System.Drawing;
 using global::System.Runtime.CompilerServices;
 using global::System.Windows.Forms;
-using global::FensaLor.My;
 
 namespace FensaLor
 {
@@ -27,6 +24,38 @@ namespace FensaLor
 			processBridePartyOneData(RuntimeHelpers.GetObjectValue(dataReader), sqlDestConnection, iDocID, docNumToLog, logTemplate, logsList, licenseId, dataMode);
 			processGroomPartyTwoData(RuntimeHelpers.GetObjectValue(dataReader), sqlDestConnection, iDocID, docNumToLog, logTemplate, logsList, licenseId, dataMode);
 			processWitnessData(RuntimeHelpers.GetObjectValue(dataReader), sqlDestConnection, iDocID, docNumToLog, logTemplate, logsList, licenseId, dataMode);
+		}
+
+		private static void processBridePartyOneData(object dataReader, SqlConnection sqlDestConnection, int iDocID, string docNumToLog, ConversionLog logTemplate, List<ConversionLog> logsList, int? licenseId, string dataMode)
+		{
+			processPartyData(dataReader, sqlDestConnection, iDocID, docNumToLog, logTemplate, logsList, "BRIDE");
+		}
+
+		private static void processGroomPartyTwoData(object dataReader, SqlConnection sqlDestConnection, int iDocID, string docNumToLog, ConversionLog logTemplate, List<ConversionLog> logsList, int? licenseId, string dataMode)
+		{
+			processPartyData(dataReader, sqlDestConnection, iDocID, docNumToLog, logTemplate, logsList, "GROOM");
+		}
+
+		private static void processWitnessData(object dataReader, SqlConnection sqlDestConnection, int iDocID, string docNumToLog, ConversionLog logTemplate, List<ConversionLog> logsList, int? licenseId, string dataMode)
+		{
+			processPartyData(dataReader, sqlDestConnection, iDocID, docNumToLog, logTemplate, logsList, "WITNESS");
+		}
+
+		private static void processPartyData(object dataReader, SqlConnection sqlDestConnection, int iDocID, string docNumToLog, ConversionLog logTemplate, List<ConversionLog> logsList, string column)
+		{
+			string name = Convert.ToString(((IDataRecord)dataReader)[column]).Trim();
+			if (name.Length == 0)
+			{
+				logTemplate.DocNum = docNumToLog;
+				logTemplate.Message = column + " is missing";
+				logsList.Add(logTemplate);
+				return;
+			}
+			SqlCommand cmd = new SqlCommand("INSERT INTO Party VALUES (@DocID, @Party, @Name)", sqlDestConnection);
+			cmd.Parameters.AddWithValue("@DocID", iDocID);
+			cmd.Parameters.AddWithValue("@Party", column);
+			cmd.Parameters.AddWithValue("@Name", name);
+			cmd.ExecuteNonQuery();
 		}
 	}
 }

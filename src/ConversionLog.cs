@@ -1,0 +1,8 @@
+namespace ConversionStorage.Domain
+{
+	public struct ConversionLog
+	{
+		public string DocNum;
+		public string Message;
+	}
+}
